@@ -17,7 +17,7 @@ using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Data;
 
 
-public partial class Default2 : System.Web.UI.Page
+public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected void Page_PreInit(object sender, System.EventArgs e)
     {

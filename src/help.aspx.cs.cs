@@ -90,6 +90,7 @@ public class app_frame_help : System.Web.UI.Page, System.Web.SessionState.IRequi
                     {
                         lblHeader.Text = "Help Kit - Copy";
                         loadMasterValues();
+                        p_help_help_id.Enabled = true;
                         dd_p_help_owner_id.SelectedValue = Session["user_afrowid"].ToString();
                         txt_p_help_owner_id.Text = Session["userid"].ToString();
                         p_help_owner_id.Value = Session["user_afrowid"].ToString();
