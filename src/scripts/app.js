@@ -1,8 +1,13 @@
 // Scripts the pages call, loaded by both masters.
 
-// The element of the page whose id is the given one or ends with "_" and it (ids inside the masters' placeholders).
+// The element of the page whose id is the given one or, failing that, the shortest that ends with "_" and it
+// (ids inside the masters' placeholders).
 function findElement(doc, id) {
-    return doc.getElementById(id) || doc.querySelector('[id$="_' + id + '"]');
+    var found = doc.getElementById(id);
+    doc.querySelectorAll('[id$="_' + id + '"]').forEach(function (element) {
+        if (!found || element.id.length < found.id.length) found = element;
+    });
+    return found;
 }
 
 // Posts the form back as the button, once the page's validators pass; the button shows the text and is disabled.
