@@ -67,9 +67,10 @@ public class DisplayGrid : System.Web.UI.Page, System.Web.SessionState.IRequires
         foreach (DataRow drRow in dtRows.Rows)
         {
             TableRow trRow = new TableRow();
+            // Some forms store their text HTML-encoded (CommonFunctions.encodeData): it is shown decoded.
             foreach (DataRow drColumn in drColumns)
             {
-                trRow.Cells.Add(NewCell(HttpUtility.HtmlEncode(drRow[drColumn["control_column"].ToString()].ToString())));
+                trRow.Cells.Add(NewCell(HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(drRow[drColumn["control_column"].ToString()].ToString()))));
             }
             string strRecord = strForm + "&PK=" + HttpUtility.UrlEncode(drRow["af_row_id"].ToString());
             trRow.Cells.Add(NewCell("<a href=\"" + HttpUtility.HtmlAttributeEncode(strRecord) + "\">Edit</a> <a href=\"" + HttpUtility.HtmlAttributeEncode(strRecord + "&CPY=0")

@@ -27,12 +27,13 @@ namespace AjaxControlToolkit
             return "'" + HttpUtility.JavaScriptStringEncode(text ?? "") + "'";
         }
 
-        /// <summary>The script that makes the extender work in the browser.</summary>
+        /// <summary>The script that makes the extender work in the browser; written only while its target is shown.</summary>
         protected abstract string GetScript();
 
         protected override void Render(HtmlTextWriter writer)
         {
-            if (Enabled && Visible)
+            Control target = NamingContainer.FindControl(TargetControlID);
+            if (Enabled && Visible && target != null && target.Visible)
             {
                 writer.Write("<script type=\"text/javascript\">\n" + GetScript() + "\n</script>");
             }

@@ -137,6 +137,17 @@ namespace WebApp.Tests
         }
 
         [Fact]
+        public void StorageErrorShowsTheMessageAndKeepsThePreview()
+        {
+            string name = new string('n', 101) + Run;
+            Browser browser = AddForm(name);
+            browser.Post((P + "btnSave", "Save"));
+            Assert.Contains("Data Insert not successful. 22001: value too long", browser.Html);
+            Assert.Equal(new[] { "Open Orders", "Sales by Region" }, Preview(browser));
+            Assert.Null(Saved(name));
+        }
+
+        [Fact]
         public void EditShowsTheDashboardAndSaveReplacesIt()
         {
             AddForm("edited " + Run).Post((P + "btnSave", "Save"));
