@@ -14,6 +14,7 @@ command -v mono >/dev/null || need+=(mono-complete)
 command -v fastcgi-mono-server4 >/dev/null || need+=(mono-fastcgi-server4)
 command -v nginx >/dev/null || need+=(nginx-light)
 command -v pg_ctlcluster >/dev/null || need+=(postgresql)
+command -v curl >/dev/null || need+=(curl)
 if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
