@@ -40,10 +40,6 @@ public class ScreenReader
                         errormessage = "Required field missing : " + strCaption;
                         return dseInput;
                     }
-                    if (strColumn == "af_row_id" && isInsert)
-                    {
-                        continue;
-                    }
                     drRow[strColumn] = dtPage.Columns[strColumn].DataType == typeof(string) ? (object)"" : DBNull.Value;
                 }
                 else
