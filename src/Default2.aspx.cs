@@ -21,7 +21,8 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
 {
     protected void Page_PreInit(object sender, System.EventArgs e)
     {
-        this.Theme = Session["Theme"].ToString();
+        if (Session["Theme"] != null && Session["Theme"].ToString() != "")
+            this.Theme = Session["Theme"].ToString();
         this.Title = "BrineFen";
     }
     string strPageSetId = "";
@@ -547,8 +548,9 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
                 objDashboards.GenerateDashboards(ref td_dashboard, lstDashboards, rowcount, colcount, this.frmObj);
             }
         }
-        catch
+        catch (Exception excp)
         {
+            LogWriter.WriteLog("Error : GenerateDashboards :" + excp.Message);
         }
         finally
         {
@@ -648,8 +650,9 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
                 showDefaultValues(ref dtData, this.Page.Form, strUTC_Offset);
             }
         }
-        catch
+        catch (Exception excp)
         {
+            LogWriter.WriteLog("Error : CheckEditOperation :" + excp.Message);
         }
     }
 
@@ -922,10 +925,16 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
             
             if (fillInputData(ref dseInputInfo))
             {
+                // The old rows are deleted and the new ones inserted in one transaction, so a failed insert keeps them.
+                using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
+                {
                 if (PerformUpdate(dsePageInfo, dseInputInfo))
                 {
                     CommonFunctions.encodeData(dseInputInfo);
                     blnResult = objMaster.ProcessOperation(dsePageInfo, dseInputInfo, "INSERT");
+                }
+                if (blnResult)
+                    scope.Complete();
                 }
                 if (!blnResult)
                 {

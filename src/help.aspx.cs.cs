@@ -155,6 +155,8 @@ public class app_frame_help : System.Web.UI.Page, System.Web.SessionState.IRequi
          catch (Exception exc)
          {
              LogWriter.WriteLog("Error in messages.aspx:loadMasterValues: " + exc.Message);
+             lbl_message.Text = wrapItAsMessage("<img src=\"Images/error.gif\" alt=\"Error\"></img>&nbsp;Error:" + exc.Message, true);
+             tblcontrols.Visible = false;
          }
      }
 
@@ -275,7 +277,8 @@ public class app_frame_help : System.Web.UI.Page, System.Web.SessionState.IRequi
 
     protected void Page_PreInit(object sender, EventArgs e)
     {
-        Theme = Session["Theme"].ToString();
+        if (Session["Theme"] != null && Session["Theme"].ToString() != "")
+            Theme = Session["Theme"].ToString();
         Title = "MaxBlox";        
     }
     protected void btnSave_ServerClick(object sender, EventArgs e)

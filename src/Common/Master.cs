@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Transactions;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -19,14 +20,15 @@ public class Master
         get { return strErrorMessage; }
     }
 
-    /// <summary>Inserts or updates every row of each input table in its page's table, all in one transaction.</summary>
+    /// <summary>Inserts or updates every row of each input table in its page's table, all in one transaction (the caller's,
+    /// when it has one).</summary>
     public bool ProcessOperation(DataSet pageInfo, DataSet input, string operation)
     {
         HDDatabase objDb = new HDDatabase();
         try
         {
             using (DbConnection conn = objDb.OpenConnection())
-            using (DbTransaction trans = conn.BeginTransaction())
+            using (DbTransaction trans = Transaction.Current == null ? conn.BeginTransaction() : null)
             {
                 foreach (DataTable dtInput in input.Tables)
                 {
@@ -50,7 +52,10 @@ public class Master
                         }
                     }
                 }
-                trans.Commit();
+                if (trans != null)
+                {
+                    trans.Commit();
+                }
             }
             return true;
         }

@@ -161,7 +161,11 @@ namespace WebApp.Tests
             Assert.Matches("'Images/collapse3.gif', true\\);", browser.Html);
             Assert.Matches("<b>Created By:</b>&nbsp;admin</td><td[^>]*><b>Last updated at:</b>&nbsp;\\d{4}-\\d\\d-\\d\\d \\d\\d:\\d\\d \\(UTC\\+05:30\\)", browser.Html);
 
-            browser.Click("imgUnSelect", (Selected, OpenOrders), (P + "txt_title", "New header"));
+            browser.Post((P + "txt_id", new string('n', 101)), (P + "btnUpdate", "Save"));
+            Assert.Contains("22001: value too long", browser.Html);
+            Assert.Equal(new object[] { "edited " + Run, 2L }, Database.Rows("select name, (select count(*) from sy_dashboard_detail where dashboard = @p0) from sy_dashboard_master where af_row_id = @p0", id)[0]);
+
+            browser.Click("imgUnSelect", (Selected, OpenOrders), (P + "txt_id", "edited " + Run), (P + "txt_title", "New header"));
             browser.Post((P + "btnUpdate", "Save"));
             Assert.Contains("DisplayGrid.aspx", browser.Url);
             Assert.Equal("New header", Database.Value("select header from sy_dashboard_master where af_row_id = @p0", id));
