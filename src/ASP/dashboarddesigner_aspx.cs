@@ -223,7 +223,7 @@ namespace ASP {
             // and blocks every button that causes validation.
             @__ctrl.ControlToValidate = "txt_id";
             // Display None keeps the validator's own text out of the page. Its message appears
-            // only through the callout extender targeting it at 206.
+            // only through ValidatorCalloutExtender1, which targets it.
             @__ctrl.Display = global::System.Web.UI.WebControls.ValidatorDisplay.None;
             @__ctrl.ErrorMessage = "This is a required field.";
             return @__ctrl;
@@ -276,7 +276,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "RequiredFieldValidator2";
             @__ctrl.ControlToValidate = "txt_title";
-            // As with the Name field, Header's message is shown only through the callout at 257.
+            // As with the Name field, Header's message is shown only through ValidatorCalloutExtender2.
             @__ctrl.Display = global::System.Web.UI.WebControls.ValidatorDisplay.None;
             @__ctrl.ErrorMessage = "This is a required field.";
             return @__ctrl;
@@ -361,7 +361,7 @@ namespace ASP {
             this.Label5 = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "Label5";
-            // This label is for the Active checkbox built at 328.
+            // This label is for the Active checkbox, ChkActive.
             @__ctrl.Text = "Active";
             @__ctrl.CssClass = "controllabelfont";
             return @__ctrl;
@@ -468,7 +468,7 @@ namespace ASP {
             @__ctrl6 = this.@__BuildControlLabel2();
             @__parser.AddParsedSubObject(@__ctrl6);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("</td>\r\n                        <td valign=\"top\">\r\n                            "));
-            // The Header box comes right after the Name row and is validated at 243.
+            // The Header box comes right after the Name row and is validated by RequiredFieldValidator2.
             global::System.Web.UI.WebControls.TextBox @__ctrl7;
             @__ctrl7 = this.@__BuildControltxt_title();
             @__parser.AddParsedSubObject(@__ctrl7);
@@ -542,8 +542,8 @@ namespace ASP {
             this.btnSelectDashboard = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "btnSelectDashboard";
-            // This starting image must be one of the two extender images at 1039 and 1040, or the
-            // toggle image will not match the panel state.
+            // This starting image must be one of the two images that CollapsiblePanelExtender1 swaps
+            // in, or the toggle image will not match the panel state.
             @__ctrl.ImageUrl = "Images/collapse3.gif";
             return @__ctrl;
         }
@@ -792,7 +792,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.ImageButton @__ctrl10;
             @__ctrl10 = this.@__BuildControlimgdown();
             @__parser.AddParsedSubObject(@__ctrl10);
-            // The offset 16260 starts exactly where the slice at 711 ends (15988 + 272). The
+            // The offset 16260 starts exactly where the slice before imgUp ends (15988 + 272). The
             // length 403 carries the markup between the down arrow and the preview button.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(16260, 403, true));
             global::System.Web.UI.WebControls.Button @__ctrl11;
@@ -917,7 +917,7 @@ namespace ASP {
             @__ctrl.ID = "pnlButtons";
             @__ctrl.Width = new global::System.Web.UI.WebControls.Unit(100, global::System.Web.UI.WebControls.UnitType.Percentage);
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
-            // This slice starts at 16663, the end of the one at 719 (16260 + 403). It opens the
+            // This slice starts at 16663, the end of the one before btnPreview (16260 + 403). It opens the
             // bottom button table up to the default-fields cell.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(16663, 397, true));
             global::System.Web.UI.HtmlControls.HtmlTableCell @__ctrl1;
@@ -1056,8 +1056,8 @@ namespace ASP {
             global::System.Web.UI.WebControls.HiddenField @__ctrl;
             @__ctrl = new global::System.Web.UI.WebControls.HiddenField();
             this.hfRowCount = @__ctrl;
-            // TemplateControl ties the hidden field to this page, just as the panels at 116 and
-            // 392 are tied.
+            // TemplateControl ties the hidden field to this page, just as the panels pnlButtonsTop
+            // and pnlHeader are tied.
             @__ctrl.TemplateControl = this;
             // The row count is stored as text, so code reading it must parse it and handle an
             // empty value on the first request.
@@ -1140,8 +1140,8 @@ namespace ASP {
             @__ctrl.SuppressPostBack = true;
             ((global::System.Web.UI.ExtenderControl)(@__ctrl)).TargetControlID = "PnlSelectDashboard";
             ((global::AjaxControlToolkit.ExtenderControlBase)(@__ctrl)).Enabled = true;
-            // ExpandControlID, CollapseControlID and ImageControlID all name the image built at
-            // 488. That image starts out showing collapse3.gif, the same image given as
+            // ExpandControlID, CollapseControlID and ImageControlID all name the image
+            // btnSelectDashboard. That image starts out showing collapse3.gif, the same image given as
             // ExpandedImage, so the first render matches an expanded panel.
             @__ctrl.ExpandControlID = "btnSelectDashboard";
             // Sharing one control for expand and collapse makes the control a single toggle, not
@@ -1161,7 +1161,7 @@ namespace ASP {
         private void @__BuildControlContent3(global::System.Web.UI.Control @__ctrl) {
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             // The opening markup of the content area is the slice starting at 17060, which is the
-            // end of the one at 835 (16663 + 397). It runs for 4137 characters and ends just
+            // end of the one in pnlButtons (16663 + 397). It runs for 4137 characters and ends just
             // before the message label.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(17060, 4137, true));
             global::System.Web.UI.WebControls.Label @__ctrl1;
@@ -1242,7 +1242,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(global::ASP.dashboarddesigner_aspx @__ctrl) {
             // The master page is set while the tree is being built, before the content template is
-            // added. The template at 1121 is filled into that master's placeholder.
+            // added. The template built by __BuildControlContent3 is filled into that master's placeholder.
             @__ctrl.MasterPageFile = "~/app-frame.master";
             @__ctrl.Title = "Untitled Page";
             // Culture is set up before any controls are added, so culture-aware formatting applies
