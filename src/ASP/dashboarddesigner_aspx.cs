@@ -234,11 +234,11 @@ namespace ASP {
             global::AjaxControlToolkit.ValidatorCalloutExtender @__ctrl;
             @__ctrl = new global::AjaxControlToolkit.ValidatorCalloutExtender();
             this.ValidatorCalloutExtender1 = @__ctrl;
-            ((global::System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((global::System.Web.UI.Control)(@__ctrl)).ID = "ValidatorCalloutExtender1";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "ValidatorCalloutExtender1";
             // While the field is invalid, the callout adds maskInvalid to the validated text box.
             @__ctrl.HighlightCssClass = "maskInvalid";
-            ((global::System.Web.UI.ExtenderControl)(@__ctrl)).TargetControlID = "RequiredFieldValidator1";
+            @__ctrl.TargetControlID = "RequiredFieldValidator1";
             @__ctrl.WarningIconImageUrl = "Images/warning_small.gif";
             return @__ctrl;
         }
@@ -287,10 +287,10 @@ namespace ASP {
             global::AjaxControlToolkit.ValidatorCalloutExtender @__ctrl;
             @__ctrl = new global::AjaxControlToolkit.ValidatorCalloutExtender();
             this.ValidatorCalloutExtender2 = @__ctrl;
-            ((global::System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((global::System.Web.UI.Control)(@__ctrl)).ID = "ValidatorCalloutExtender2";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "ValidatorCalloutExtender2";
             @__ctrl.HighlightCssClass = "maskInvalid";
-            ((global::System.Web.UI.ExtenderControl)(@__ctrl)).TargetControlID = "RequiredFieldValidator2";
+            @__ctrl.TargetControlID = "RequiredFieldValidator2";
             @__ctrl.WarningIconImageUrl = "Images/warning_small.gif";
             return @__ctrl;
         }
@@ -1129,17 +1129,17 @@ namespace ASP {
             global::AjaxControlToolkit.CollapsiblePanelExtender @__ctrl;
             @__ctrl = new global::AjaxControlToolkit.CollapsiblePanelExtender();
             this.CollapsiblePanelExtender1 = @__ctrl;
-            ((global::System.Web.UI.Control)(@__ctrl)).TemplateControl = this;
-            ((global::System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((global::System.Web.UI.Control)(@__ctrl)).ID = "CollapsiblePanelExtender1";
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "CollapsiblePanelExtender1";
             // The panel opens and closes sideways. The same image acts as both the expand and the
             // collapse trigger, so each click toggles it.
             @__ctrl.ExpandDirection = global::AjaxControlToolkit.CollapsiblePanelExpandDirection.Horizontal;
             // With postback suppressed, clicking the toggle image changes the panel only in the
             // browser. No server round trip happens, and the selected widget lists are not lost.
             @__ctrl.SuppressPostBack = true;
-            ((global::System.Web.UI.ExtenderControl)(@__ctrl)).TargetControlID = "PnlSelectDashboard";
-            ((global::AjaxControlToolkit.ExtenderControlBase)(@__ctrl)).Enabled = true;
+            @__ctrl.TargetControlID = "PnlSelectDashboard";
+            @__ctrl.Enabled = true;
             // ExpandControlID, CollapseControlID and ImageControlID all name the image
             // btnSelectDashboard. That image starts out showing collapse3.gif, the same image given as
             // ExpandedImage, so the first render matches an expanded panel.

@@ -53,7 +53,7 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control3(System.Web.UI.WebControls.Style __ctrl) {
             __ctrl.Font.Underline = true;
-            __ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(192)));
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(255, 255, 192);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
