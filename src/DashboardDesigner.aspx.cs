@@ -838,17 +838,17 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
                             arrSelected.Add(drRow["widget"].ToString());
                             strWidgets = strWidgets + "'" + drRow["widget"].ToString().Replace("'", "''") + "',";
                         }
-                        DataTable dtTableSwitch;
+                        DataTable dtWidgets;
                         strWidgets = strWidgets.TrimEnd(',');
 
-                        dtTableSwitch = objDb.GetDataTable("select name,af_row_id from sy_widgets where af_row_id in (" + strWidgets + ")");
-                        if (dtTableSwitch != null)
+                        dtWidgets = objDb.GetDataTable("select name,af_row_id from sy_widgets where af_row_id in (" + strWidgets + ")");
+                        if (dtWidgets != null)
                         {
                             lstSelectedDashboards.Items.Clear();
                             DataRow[] drRowRes;
                             foreach (DataRow drRow in dtDetail.Rows)
                             {
-                                drRowRes = dtTableSwitch.Select("af_row_id= '" + drRow["widget"].ToString() + "'");
+                                drRowRes = dtWidgets.Select("af_row_id= '" + drRow["widget"].ToString() + "'");
                                 if (drRowRes.Length > 0)
                                 {
                                     lstSelectedDashboards.Items.Add(new ListItem(drRowRes[0]["name"].ToString(), drRow["widget"].ToString()));
@@ -1107,7 +1107,7 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
 
     private bool validateOwnerID()
     {
-        bool blnResult = true;;
+        bool blnResult = true;
         if (this.txt_Owner.Text.Trim() != "")
         {
             string strOwnerID = getValueToStore("sy_usr", "af_row_id", "user_id", this.txt_Owner.Text.Trim());
@@ -1229,7 +1229,7 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
     {
         if (drpage != null)
         {
-            lblHeader.Text = lblHeader.Text + getTootipIcon(drpage);
+            lblHeader.Text = lblHeader.Text + getTooltipIcon(drpage);
 
             Literal ltrl = new Literal();
             ltrl.Text = getTooltipContent(drpage);
@@ -1239,14 +1239,14 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
 
     private void LoadDashboardToolTip(string tooltip)
     {
-        lblDashboardHeader.Text = lblDashboardHeader.Text + getTootipIcon(HttpUtility.HtmlEncode(tooltip));
+        lblDashboardHeader.Text = lblDashboardHeader.Text + getTooltipIcon(HttpUtility.HtmlEncode(tooltip));
 
         Literal ltrl = new Literal();
         ltrl.Text = getTooltipContent(HttpUtility.HtmlEncode(tooltip));
         this.td_db_page_tooltip_view.Controls.Add(ltrl);
     }
 
-    private string getTootipIcon(DataRow droPage)
+    private string getTooltipIcon(DataRow droPage)
     {
         try
         {
@@ -1270,7 +1270,7 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
     }
 
 
-    private string getTootipIcon(string tooltip)
+    private string getTooltipIcon(string tooltip)
     {
         try
         {

@@ -106,7 +106,7 @@ public class app_frame_help : System.Web.UI.Page, System.Web.SessionState.IRequi
          if (HttpContext.Current.Request.QueryString["VMODE"] != null && HttpContext.Current.Request.QueryString["VMODE"] == "1")
          {
 
-             lblHeader.Text = lblHeader.Text = "Help Kit - View";            
+             lblHeader.Text = "Help Kit - View";            
              DynamicDisplayI objDD = new DynamicDisplayI();            
              objDD.disableControls(this);
              fred.Disabled = false;
