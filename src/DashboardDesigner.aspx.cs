@@ -407,20 +407,19 @@ public partial class Default2 : System.Web.UI.Page, System.Web.SessionState.IReq
         {
             if (ItemCount > 0)
             {
-                double dVal1 = ItemCount / ColCount;
-                int iVal1 = Convert.ToInt32(dVal1);
-                if (iVal1 == 0)
+                int iFullRows = ItemCount / ColCount;
+                if (iFullRows == 0)
                 {
-                    iVal1 = 1;
+                    iFullRows = 1;
                 }
-                int iVal2 = ItemCount % ColCount;
-                if (iVal2 > 0)
+                int iRemainder = ItemCount % ColCount;
+                if (iRemainder > 0)
                 {
-                    iRowCount = iVal1 + 1;
+                    iRowCount = iFullRows + 1;
                 }
                 else
                 {
-                    iRowCount = iVal1;
+                    iRowCount = iFullRows;
                 }
 
                 if (ItemCount <= ColCount)
